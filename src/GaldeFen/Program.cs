@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace GaldeFen
+{
+    /// <summary>
+    /// Holds the settings as defaults, overwritten by command-line options before MainForm is
+    /// created and read in its Load.
+    /// </summary>
+    static class Program
+    {
+        public static string Language = "";
+        public static string ProductName = "Contoso RPA";
+        public static string BackColor = "#1BA1DB";
+        public static string ForeColor = "#FFFFFF";
+        public static int FontSize = 42;
+
+        /// <summary>
+        /// The comparisons are exact and case-sensitive, so "ru" or "pt-BR" fall back to English.
+        /// </summary>
+        public static bool IsRus => Language == "ru-RU";
+        public static bool IsPrt => Language == "pt-PT";
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Options are parsed before the culture fallback so that an explicit -language wins.
+            // An empty value for it still falls back to the current culture.
+            ParseCommandLine(Environment.GetCommandLineArgs());
+
+            if (string.IsNullOrEmpty(Language))
+            {
+                Language = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
+            }
+
+            Application.Run(new MainForm());
+        }
+
+        private static void ParseCommandLine(string[] args)
+        {
+            try
+            {
+                List<string> arrrr = new List<string>();
+                arrrr.AddRange(args);
+                // Element 0 of GetCommandLineArgs is the program path, not an option.
+                arrrr.RemoveAt(0);
+
+                while (arrrr.Count > 0)
+                {
+                    // Option names are case-insensitive. Their values are kept exactly as given.
+                    string parametr = arrrr[0].ToLower();
+                    arrrr.RemoveAt(0);
+
+                    if (parametr == "-language" && arrrr.Count > 0)
+                    {
+                        string para = arrrr[0];
+                        arrrr.RemoveAt(0);
+                        Language = para;
+                    }
+                    else if (parametr == "-productname" && arrrr.Count > 0)
+                    {
+                        string para = arrrr[0];
+                        arrrr.RemoveAt(0);
+                        ProductName = para;
+                    }
+                    else if (parametr == "-backcolor" && arrrr.Count > 0)
+                    {
+                        string para = arrrr[0];
+                        arrrr.RemoveAt(0);
+                        BackColor = para;
+                    }
+                    else if (parametr == "-forecolor" && arrrr.Count > 0)
+                    {
+                        string para = arrrr[0];
+                        arrrr.RemoveAt(0);
+                        ForeColor = para;
+                    }
+                    else if (parametr == "-fontsize" && arrrr.Count > 0)
+                    {
+                        string para = arrrr[0];
+                        arrrr.RemoveAt(0);
+                        int fontsize;
+                        // A non-numeric value keeps the previous font size, 42 by default.
+                        if (int.TryParse(para, out fontsize))
+                        {
+                            FontSize = fontsize;
+                        }
+                    }
+                    else
+                    {
+                        // An unknown token, or an option with no value after it, stops parsing.
+                        // Options after that point are ignored.
+                        break;
+                    }
+                }
+            }
+            catch
+            {
+
+            }
+        }
+
+        internal static string GetFullVersion()
+        {
+            return string.Format("{0} : {1}",
+                System.Windows.Forms.Application.ProductVersion,
+                System.Reflection.Assembly.GetExecutingAssembly().GetName().Version
+                );
+        }
+    }
+}
