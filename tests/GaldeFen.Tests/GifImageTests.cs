@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -52,6 +54,15 @@ namespace GaldeFen.Tests
             gif.ReverseAtEnd = true;
             int[] frames = Enumerable.Range(0, 8).Select(_ => ColourIndex(gif.GetNextFrame())).ToArray();
             Assert.Equal(new[] { 0, 0, 1, 2, 2, 1, 1, 2 }, frames);
+        }
+
+        [Fact]
+        public void AnimatedGifFramesComeInOrderAndWrap()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "frames.gif");
+            GifImage gif = new GifImage(path);
+            int[] frames = Enumerable.Range(0, 4).Select(_ => ColourIndex(gif.GetNextFrame())).ToArray();
+            Assert.Equal(new[] { 0, 1, 2, 0 }, frames);
         }
     }
 }

@@ -85,7 +85,7 @@ namespace System.Drawing
             // SelectActiveFrame changes the shared image. Each call returns a new Image that the
             // caller must dispose.
             ThisImage.SelectActiveFrame(dimension, index);
-            return (Image)ThisImage.Clone();
+            return new Bitmap(ThisImage);
         }
 
         /// <summary>
