@@ -32,7 +32,7 @@ namespace GaldeFen.Tests
             using (frame)
             {
                 int argb = ((Bitmap)frame).GetPixel(frame.Width - 1, frame.Height - 1).ToArgb();
-                return Colors.ToList().FindIndex(c => c.ToArgb() == argb);
+                return Array.FindIndex(Colors, c => c.ToArgb() == argb);
             }
         }
 

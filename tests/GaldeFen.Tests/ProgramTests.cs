@@ -93,8 +93,6 @@ namespace GaldeFen.Tests
         [InlineData("pt-BR", "Loading...", "Version ")]
         public void LanguageChoosesTheTexts(string language, string loading, string version)
         {
-            Program.BackColor = "#1BA1DB";
-            Program.ForeColor = "#FFFFFF";
             using (MainForm form = ShowForm(language))
             {
                 Assert.Equal(loading, form.Controls["label_loading"].Text);

@@ -17,9 +17,6 @@ namespace GaldeFen.Properties {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
-        internal Resources() {
-        }
-        
         /// <summary>
         ///   Returns the cached ResourceManager instance used by this class.
         /// </summary>
