@@ -43,48 +43,48 @@ namespace GaldeFen
         {
             try
             {
-                List<string> arrrr = new List<string>();
-                arrrr.AddRange(args);
+                List<string> arguments = new List<string>();
+                arguments.AddRange(args);
                 // Element 0 of GetCommandLineArgs is the program path, not an option.
-                arrrr.RemoveAt(0);
+                arguments.RemoveAt(0);
 
-                while (arrrr.Count > 0)
+                while (arguments.Count > 0)
                 {
                     // Option names are case-insensitive. Their values are kept exactly as given.
-                    string parametr = arrrr[0].ToLower();
-                    arrrr.RemoveAt(0);
+                    string option = arguments[0].ToLower();
+                    arguments.RemoveAt(0);
 
-                    if (parametr == "-language" && arrrr.Count > 0)
+                    if (option == "-language" && arguments.Count > 0)
                     {
-                        string para = arrrr[0];
-                        arrrr.RemoveAt(0);
-                        Language = para;
+                        string value = arguments[0];
+                        arguments.RemoveAt(0);
+                        Language = value;
                     }
-                    else if (parametr == "-productname" && arrrr.Count > 0)
+                    else if (option == "-productname" && arguments.Count > 0)
                     {
-                        string para = arrrr[0];
-                        arrrr.RemoveAt(0);
-                        ProductName = para;
+                        string value = arguments[0];
+                        arguments.RemoveAt(0);
+                        ProductName = value;
                     }
-                    else if (parametr == "-backcolor" && arrrr.Count > 0)
+                    else if (option == "-backcolor" && arguments.Count > 0)
                     {
-                        string para = arrrr[0];
-                        arrrr.RemoveAt(0);
-                        BackColor = para;
+                        string value = arguments[0];
+                        arguments.RemoveAt(0);
+                        BackColor = value;
                     }
-                    else if (parametr == "-forecolor" && arrrr.Count > 0)
+                    else if (option == "-forecolor" && arguments.Count > 0)
                     {
-                        string para = arrrr[0];
-                        arrrr.RemoveAt(0);
-                        ForeColor = para;
+                        string value = arguments[0];
+                        arguments.RemoveAt(0);
+                        ForeColor = value;
                     }
-                    else if (parametr == "-fontsize" && arrrr.Count > 0)
+                    else if (option == "-fontsize" && arguments.Count > 0)
                     {
-                        string para = arrrr[0];
-                        arrrr.RemoveAt(0);
+                        string value = arguments[0];
+                        arguments.RemoveAt(0);
                         int fontsize;
                         // A non-numeric value keeps the previous font size, 42 by default.
-                        if (int.TryParse(para, out fontsize))
+                        if (int.TryParse(value, out fontsize))
                         {
                             FontSize = fontsize;
                         }
