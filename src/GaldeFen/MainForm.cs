@@ -21,9 +21,9 @@ namespace GaldeFen
             // DoubleBuffered is protected on Control, so it is set through reflection. Under a
             // Remote Desktop session the controls keep their default buffering.
             if (System.Windows.Forms.SystemInformation.TerminalServerSession) return;
-            System.Reflection.PropertyInfo aProp = typeof(System.Windows.Forms.Control).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            System.Reflection.PropertyInfo doubleBufferedProperty = typeof(System.Windows.Forms.Control).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
-            aProp.SetValue(c, true, null);
+            doubleBufferedProperty.SetValue(c, true, null);
         }
 
         private void MainForm_Load(object sender, EventArgs e)
