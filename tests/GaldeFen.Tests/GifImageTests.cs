@@ -53,7 +53,7 @@ namespace GaldeFen.Tests
             GifImagePng gif = new GifImagePng(Sheet(Orientation.Horizontal), Orientation.Horizontal, 5, 5);
             gif.ReverseAtEnd = true;
             int[] frames = Enumerable.Range(0, 8).Select(_ => ColourIndex(gif.GetNextFrame())).ToArray();
-            Assert.Equal(new[] { 0, 0, 1, 2, 2, 1, 1, 2 }, frames);
+            Assert.Equal(new[] { 0, 1, 2, 2, 1, 0, 0, 1 }, frames);
         }
 
         [Fact]

@@ -64,7 +64,7 @@ namespace System.Drawing
             // The wrap and reverse rules are the same as in GifImagePng.GetNextFrame.
             currentFrame += step;
             
-            if (currentFrame >= frameCount || currentFrame < 1)
+            if (currentFrame >= frameCount || currentFrame < 0)
             {
                 if (ReverseAtEnd)
                 {

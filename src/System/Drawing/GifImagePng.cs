@@ -86,7 +86,7 @@ namespace System.Drawing
             // it, the direction flips at either end instead of wrapping.
             currentFrame += step;
         
-            if (currentFrame >= frameCount || currentFrame < 1)
+            if (currentFrame >= frameCount || currentFrame < 0)
             {
                 if (ReverseAtEnd)
                 {
