@@ -122,6 +122,7 @@ namespace System.Drawing
                 y += (Height * index);
 
             gr.DrawImage(ThisImage, 0, 0, new Rectangle(x, y, Width, Height), GraphicsUnit.Pixel);
+            gr.Dispose();
             return ret;
         }
 
