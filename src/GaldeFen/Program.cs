@@ -83,8 +83,8 @@ namespace GaldeFen
                         string value = arguments[0];
                         arguments.RemoveAt(0);
                         int fontsize;
-                        // A non-numeric value keeps the previous font size, 42 by default.
-                        if (int.TryParse(value, out fontsize))
+                        // A non-numeric value, or one below 1, keeps the previous font size, 42 by default.
+                        if (int.TryParse(value, out fontsize) && fontsize > 0)
                         {
                             FontSize = fontsize;
                         }
