@@ -28,7 +28,7 @@ namespace System.Drawing
 
         public GifImage(string path)
         {
-            ThisImage = Image.FromFile(path);
+            ThisImage = Image.FromStream(new IO.MemoryStream(IO.File.ReadAllBytes(path)));
             dimension = new Drawing.Imaging.FrameDimension(ThisImage.FrameDimensionsList[0]);
             frameCount = ThisImage.GetFrameCount(dimension);
         }

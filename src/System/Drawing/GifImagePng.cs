@@ -22,7 +22,7 @@ namespace System.Drawing
 
         public GifImagePng(string path, Orientation orientation = Orientation.Horizontal, int width = 0, int height = 0)
         {
-            ThisImage = Image.FromFile(path);
+            ThisImage = Image.FromStream(new IO.MemoryStream(IO.File.ReadAllBytes(path)));
             Orientation = orientation;
             _Width = width;
             _Height = height;
