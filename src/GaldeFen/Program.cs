@@ -70,13 +70,19 @@ namespace GaldeFen
                     {
                         string value = arguments[0];
                         arguments.RemoveAt(0);
-                        BackColor = value;
+                        if (IsColor(value))
+                        {
+                            BackColor = value;
+                        }
                     }
                     else if (option == "-forecolor" && arguments.Count > 0)
                     {
                         string value = arguments[0];
                         arguments.RemoveAt(0);
-                        ForeColor = value;
+                        if (IsColor(value))
+                        {
+                            ForeColor = value;
+                        }
                     }
                     else if (option == "-fontsize" && arguments.Count > 0)
                     {
@@ -100,6 +106,23 @@ namespace GaldeFen
             catch
             {
 
+            }
+        }
+
+        /// <summary>
+        /// A colour that ColorTranslator can't read would fail MainForm's Load, so such a value
+        /// keeps the previous colour.
+        /// </summary>
+        private static bool IsColor(string value)
+        {
+            try
+            {
+                System.Drawing.ColorTranslator.FromHtml(value);
+                return true;
+            }
+            catch
+            {
+                return false;
             }
         }
 

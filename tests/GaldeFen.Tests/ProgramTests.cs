@@ -71,11 +71,13 @@ namespace GaldeFen.Tests
         }
 
         [Fact]
-        public void OptionsKeepTheSizeOnANonNumberAndStopAtAnUnknownTokenOrAMissingValue()
+        public void OptionsKeepTheSizeOrColourOnABadValueAndStopAtAnUnknownTokenOrAMissingValue()
         {
             Program.FontSize = 42;
-            Parse("GaldeFen.exe", "-fontsize", "big", "-productname", "After");
+            Program.BackColor = "#1BA1DB";
+            Parse("GaldeFen.exe", "-fontsize", "big", "-backcolor", "1BA1DB", "-productname", "After");
             Assert.Equal(42, Program.FontSize);
+            Assert.Equal("#1BA1DB", Program.BackColor);
             Assert.Equal("After", Program.ProductName);
 
             Parse("GaldeFen.exe", "-productname", "Known", "-unknown", "-productname", "Ignored");
